@@ -10,12 +10,11 @@ using Bralerio.AppServices.IBridge.VMGold;
 using Bralerio.AppServices.BridgeFactory.VMGold.MI;
 using Bralerio.AppServices.IBridge.VMGold.MI;
 using Bralerio.AppServices.BridgeFactory.VMGold;
-using Bralerio.Shared.DataAccess;
 using Bralerio.Shared.VMGold;
 using Bralerio.Shared.VMGold.Common;
 using Bralerio.Shared.VMGold.MI;
-using Bralerio.Shared.VMGold.MI.Common;
 using Bralerio.Windows.Forms.InfragisticsExtended;
+using Bralerio.Windows.Forms.VMGold.BaseForm;
 
 namespace Bralerio.Windows.Forms.VMGold.MI
 {

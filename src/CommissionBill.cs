@@ -15,6 +15,7 @@ using Bralerio.AppServices.Exception;
 using Bralerio.Shared;
 using Bralerio.Shared.VMGold.MI;
 using Bralerio.Shared.VMGold;
+using Bralerio.Windows.Forms.VMGold.BaseForm;
 
 namespace Bralerio.Windows.Forms.VMGold.MI
 {

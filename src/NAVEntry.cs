@@ -10,7 +10,7 @@ using Bralerio.AppServices.IBridge.VMGold.MI;
 using Bralerio.Shared.VMGold.MI;
 using Bralerio.AppServices.BridgeFactory.VMGold;
 using Infragistics.Win.Misc;
-using Bralerio.Windows.Forms.VMGold.BaseFormExtended;
+using Bralerio.Windows.Forms.VMGold.BaseForm;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Bralerio.Windows.Forms.VMGold.MI
@@ -627,6 +627,17 @@ namespace Bralerio.Windows.Forms.VMGold.MI
         {
             try
             {
+                // No is the default button, so pressing Enter does not delete. Answering No
+                // returns before anything is removed.
+                if (Bralerio.Windows.Forms.InfragisticsExtended.UltraMessageBox.Show("Are you sure you want to delete this NAV record ?",
+                    "DELETE Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                    MessageBoxDefaultButton.Button2) == DialogResult.No)
+                {
+                    return;
+                }
+
+                ideMasterBridgeExtended.DeleteMaster(Convert.ToInt32(primaryKeyValue));
+                base.DeleteData(primaryKeyValue);
             }
             catch (System.SystemException sysException)
             {

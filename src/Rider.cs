@@ -265,6 +265,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 			this.ucboInsurer.Size = new System.Drawing.Size(220, 23);
 			this.ucboInsurer.TabIndex = 2;
 			this.ucboInsurer.ValueChanged += new System.EventHandler(this.ucboInsurer_ValueChanged);
+			this.ucboInsurer.Validated += new System.EventHandler(this.ucboInsurer_Validated);
 			// 
 			// Rider
 			// 
@@ -754,8 +755,8 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 		}
 
 		/// <summary>
-		/// This handler is not wired to the combo in InitializeComponent, so the insurer error
-		/// clears only through ResetErrors.
+		/// Clears the insurer error once an insurer is picked. A blank combo keeps its flag until
+		/// the next save.
 		/// </summary>
 		private void ucboInsurer_Validated(object sender, System.EventArgs e)
 		{

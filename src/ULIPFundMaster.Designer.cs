@@ -175,6 +175,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             this.ucboInsurer.Size = new System.Drawing.Size(220, 23);
             this.ucboInsurer.TabIndex = 1;
             this.ucboInsurer.ValueChanged += new System.EventHandler(this.ucboInsurer_ValueChanged);
+            this.ucboInsurer.Validated += new System.EventHandler(this.ucboInsurer_Validated);
             // 
             // utxtFundShortName
             // 

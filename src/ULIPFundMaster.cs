@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using Bralerio.Windows.Forms.InfragisticsExtended;
 using Bralerio.Windows.Forms.VMGold;
+using Bralerio.Windows.Forms.VMGold.BaseForm;
 using Bralerio.Shared;
 using Bralerio.Shared.VMGold.MI;
 using Inf = Infragistics.Win;

@@ -1,0 +1,14 @@
+namespace Bralerio.AppServices.Exception
+{
+	/// <summary>
+	/// How serious an error is.
+	/// </summary>
+	public enum SeverityTypes
+	{
+		Critical,
+		User,
+		Error,
+		High,
+		Mandatory
+	}
+}
