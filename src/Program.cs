@@ -18,28 +18,27 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 		[STAThread]
 		public static int Main(string[] args)
 		{
-			// There is no sign-in here: the user and the preferences come from the settings.
-			ApplicationUser user = new ApplicationUser();
-			user.UserID = Convert.ToInt32(ConfigurationManager.AppSettings["UserID"]);
-			foreach (string name in new string[] { "DefaultCity", "DefaultCountry", "DefaultState" })
-				user.Preferences.CommonPreferences[name] = ConfigurationManager.AppSettings[name];
-			DBLibrary dataLibrary = new DBLibrary(ConfigurationManager.ConnectionStrings["VMGold"].ConnectionString);
-
-			BaseDataEntryForm form = CreateForm(args, dataLibrary, user);
+			BaseDataEntryForm form = CreateForm(args);
 			if (form == null)
 			{
 				Console.Error.WriteLine(Usage);
 				return 1;
 			}
+			form.DataLibrary = new DBLibrary(ConfigurationManager.ConnectionStrings["VMGold"].ConnectionString);
+			// There is no sign-in here: the user and the preferences come from the settings.
+			form.ApplicationUser = new ApplicationUser();
+			form.ApplicationUser.UserID = Convert.ToInt32(ConfigurationManager.AppSettings["UserID"]);
+			foreach (string name in new string[] { "DefaultCity", "DefaultCountry", "DefaultState" })
+				form.ApplicationUser.Preferences.CommonPreferences[name] = ConfigurationManager.AppSettings[name];
 			Application.Run(form);
 			return 0;
 		}
 
 		/// <summary>
-		/// The screen that the arguments name, on that library and user; null for a missing or
-		/// unknown name. NAVEntry with four more arguments is the NAV-calendar dialog.
+		/// The screen that the arguments name; null for a missing or unknown name. NAVEntry with
+		/// four more arguments is the NAV-calendar dialog.
 		/// </summary>
-		public static BaseDataEntryForm CreateForm(string[] args, DBLibrary dataLibrary, ApplicationUser user)
+		public static BaseDataEntryForm CreateForm(string[] args)
 		{
 			BaseDataEntryForm form = null;
 			if (args.Length == 5 && args[0] == "NAVEntry")
@@ -63,11 +62,6 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 					case "Rider": form = new Rider(); break;
 					case "ULIPFundMaster": form = new ULIPFundMaster(); break;
 				}
-			}
-			if (form != null)
-			{
-				form.DataLibrary = dataLibrary;
-				form.ApplicationUser = user;
 			}
 			return form;
 		}

@@ -36,7 +36,9 @@ namespace VMGold.MI.Tests
 			user.Preferences.CommonPreferences["DefaultCity"] = "Pune";
 			user.Preferences.CommonPreferences["DefaultCountry"] = "1";
 			user.Preferences.CommonPreferences["DefaultState"] = "2";
-			Form = Program.CreateForm(args, Library, user);
+			Form = Program.CreateForm(args);
+			Form.DataLibrary = Library;
+			Form.ApplicationUser = user;
 			boxWatch.Interval = 50;
 			boxWatch.Tick += delegate { AnswerBox(); };
 			boxWatch.Start();

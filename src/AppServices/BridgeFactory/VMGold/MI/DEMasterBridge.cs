@@ -78,7 +78,7 @@ namespace Bralerio.AppServices.BridgeFactory.VMGold.MI
 				navParameters.Add(new DBParameter("FundID", row["FundID"]));
 				navParameters.Add(new DBParameter("NAVDate", row["NAVDate"]));
 				row[keyColumn] = dataLibrary.ExecuteScalar("SELECT NAVID FROM NAV WHERE InsuID = @InsuID AND FundID = @FundID"
-					+ " AND NAVDate = CAST(@NAVDate AS date) ORDER BY NAVID LIMIT 1", navParameters);
+					+ " AND NAVDate = CAST(@NAVDate AS date) ORDER BY NAVID LIMIT 1", navParameters) ?? DBNull.Value;
 			}
 
 			List<string> columns = new List<string>();
