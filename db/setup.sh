@@ -8,19 +8,7 @@ set -euo pipefail
 dbname="${1:-vmgold}"
 schema="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)/schema.sql"
 
-if [[ ! "$dbname" =~ ^[A-Za-z_][A-Za-z0-9_]*$ ]]; then
-	echo "setup.sh: '$dbname' is not a plain database name" >&2
-	exit 2
-fi
-
-if ! pg_isready -q -h localhost; then
-	service postgresql start >/dev/null
-	for _ in $(seq 1 30); do
-		pg_isready -q -h localhost && break
-		sleep 1
-	done
-	pg_isready -q -h localhost || { echo "setup.sh: PostgreSQL did not start" >&2; exit 1; }
-fi
+pg_isready -q -h localhost || service postgresql start
 
 as_postgres() {
 	runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 -d postgres "$@"

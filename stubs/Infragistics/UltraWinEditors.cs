@@ -57,10 +57,6 @@ namespace Infragistics.Win.UltraWinEditors
 				{
 					return number;
 				}
-				if (number < int.MinValue || number > int.MaxValue)
-				{
-					return DBNull.Value;
-				}
 				return Convert.ToInt32(number);
 			}
 			set
@@ -78,21 +74,6 @@ namespace Infragistics.Win.UltraWinEditors
 					Text = Convert.ToString(value, CultureInfo.CurrentCulture);
 				}
 			}
-		}
-
-		/// <summary>
-		/// Lets through digits, the minus sign and, for doubles, the decimal separator.
-		/// </summary>
-		protected override void OnKeyPress(KeyPressEventArgs e)
-		{
-			string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-			bool allowed = char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar) || e.KeyChar == '-'
-				|| (NumericType == NumericType.Double && separator.IndexOf(e.KeyChar) >= 0);
-			if (!allowed)
-			{
-				e.Handled = true;
-			}
-			base.OnKeyPress(e);
 		}
 
 		public void BeginInit()
