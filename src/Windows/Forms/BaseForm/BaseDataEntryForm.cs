@@ -156,11 +156,13 @@ namespace Bralerio.Windows.Forms.VMGold.BaseForm
 					ShowRecord(0);
 				}
 			});
-			// The screens lay their controls out from the top; they move down below the strip.
+			// The screens lay their controls out from the top; they move down below the strip,
+			// and a narrow screen widens to show the whole strip.
 			foreach (Control control in Controls)
 				if (control != recordToolStrip)
 					control.Top += recordToolStrip.Height;
-			ClientSize = new Size(ClientSize.Width, ClientSize.Height + recordToolStrip.Height);
+			ClientSize = new Size(Math.Max(ClientSize.Width, recordToolStrip.PreferredSize.Width),
+				ClientSize.Height + recordToolStrip.Height);
 		}
 
 		/// <summary>
