@@ -343,6 +343,10 @@ namespace Infragistics.Win.UltraWinEditors
 				RadioButton button = new RadioButton();
 				button.Text = item.DisplayText;
 				button.BackColor = Color.Transparent;
+				if (ItemAppearance != null && ItemAppearance.FontData.SizeInPoints > 0)
+				{
+					button.Font = new Font(button.Font.FontFamily, ItemAppearance.FontData.SizeInPoints);
+				}
 				button.CheckedChanged += new EventHandler(button_CheckedChanged);
 				buttons.Add(button);
 				Controls.Add(button);
@@ -390,6 +394,10 @@ namespace Infragistics.Win.UltraWinEditors
 				int width = TextRenderer.MeasureText(button.Text, button.Font).Width + 16;
 				button.Bounds = new Rectangle(x, 0, width, ClientSize.Height);
 				x += width + itemSpacingHorizontal;
+			}
+			if (x - itemSpacingHorizontal > Width)
+			{
+				Width = x - itemSpacingHorizontal;
 			}
 		}
 

@@ -227,23 +227,19 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		}
 
 		/// <summary>
-		/// Shows the address; combos pick by ID, 0 picks nothing.
+		/// Shows the address; combos pick by ID, and 0 (no such row) picks nothing.
 		/// </summary>
 		public void SetAddress(Address address)
 		{
-			if (address == null)
-			{
-				address = new Address();
-			}
 			utxtLine1.Text = address.Line1;
 			utxtLine2.Text = address.Line2;
 			utxtLine3.Text = address.Line3;
 			utxtLine4.Text = address.Line4;
 			utxtCity.Text = address.City;
-			ucboCountry.Value = IdToValue(address.CountryID);
-			ucboState.Value = IdToValue(address.StateID);
+			ucboCountry.Value = address.CountryID;
+			ucboState.Value = address.StateID;
 			utxtStateOther.Text = address.StateOther;
-			ucboLocation.Value = IdToValue(address.LocationID);
+			ucboLocation.Value = address.LocationID;
 			utxtPIN.Text = address.PIN;
 		}
 
@@ -258,10 +254,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			address.Line3 = utxtLine3.Text;
 			address.Line4 = utxtLine4.Text;
 			address.City = utxtCity.Text;
-			address.CountryID = ValueToId(ucboCountry.Value);
-			address.StateID = ValueToId(ucboState.Value);
+			address.CountryID = Convert.ToInt32(ucboCountry.Value);
+			address.StateID = Convert.ToInt32(ucboState.Value);
 			address.StateOther = utxtStateOther.Text;
-			address.LocationID = ValueToId(ucboLocation.Value);
+			address.LocationID = Convert.ToInt32(ucboLocation.Value);
 			address.PIN = utxtPIN.Text;
 			return address;
 		}
@@ -276,16 +272,6 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			combo.DataSource = source.Table;
 			combo.DisplayMember = source.DisplayMember;
 			combo.ValueMember = source.ValueMember;
-		}
-
-		private static object IdToValue(int id)
-		{
-			return id == 0 ? null : (object)id;
-		}
-
-		private static int ValueToId(object value)
-		{
-			return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
 		}
 	}
 }
