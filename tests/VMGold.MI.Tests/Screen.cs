@@ -20,8 +20,8 @@ namespace VMGold.MI.Tests
 	/// </summary>
 	public sealed class Screen : IDisposable
 	{
-		public static readonly DBLibrary Library = new DBLibrary("Host=localhost;Username=vmgold;Password=vmgold;Database="
-			+ (Environment.GetEnvironmentVariable("VMGOLD_TEST_DB") ?? "vmgold_test"));
+		public static readonly DBLibrary Library = new DBLibrary(
+			"Host=localhost;Username=vmgold;Password=vmgold;Database=vmgold_test");
 
 		public readonly BaseDataEntryForm Form;
 		public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
