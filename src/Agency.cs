@@ -609,6 +609,16 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 		private void Agency_Load(object sender, System.EventArgs e)
 		{
 			SetCombo();
+			SetMenu();
+		}
+		#endregion
+
+		#region SetMenu method
+		private void SetMenu()
+		{
+			if(enableAdd == "0") this.EnableAdd = false; else this.EnableAdd= true;
+			if(enableEdit == "0") this.EnableEdit = false; else this.EnableEdit = true;
+			if(enableDelete == "0") this.EnableDelete = false; else this.EnableDelete= true;
 		}
 		#endregion
 

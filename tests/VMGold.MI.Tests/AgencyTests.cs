@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Bralerio.Windows.Forms.InfragisticsExtended;
 using Bralerio.Windows.Forms.VMGold.BaseForm;
+using Bralerio.Windows.Forms.VMGold.MI;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
@@ -161,6 +162,23 @@ namespace VMGold.MI.Tests
 				Assert.Equal(1L, Screen.Sql("SELECT COUNT(*) FROM Agency"));
 				Assert.Equal("Alpha", screen.Get<TextBox>("utxtAgencyName").Text);
 				Assert.Equal(Mode.View, screen.Form.Mode);
+			}
+		}
+
+		[Fact]
+		public void APermissionOfZeroDisablesItsAction()
+		{
+			using (Screen screen = new Screen("Agency"))
+			{
+				InsertAgency("Alpha");
+				Agency form = (Agency)screen.Form;
+				form.Add = "0";
+				form.Edit = "1";
+				form.Delete = "0";
+				screen.Show();
+				Assert.False(screen.Button("Add").Enabled);
+				Assert.True(screen.Button("Edit").Enabled);
+				Assert.False(screen.Button("Delete").Enabled);
 			}
 		}
 	}
