@@ -882,7 +882,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 					errors.Add(new Error(ErrorTypes.IsEntered, SeverityTypes.Critical, 0,"utxtInitial", "Please enter valid Initial."));
 				else
 				{
-					if(utxtInitial.Text == "*")
+					if(utxtInitial.Text.StartsWith("*"))
 					{
 						errors.Add(new Error(ErrorTypes.IsEntered, SeverityTypes.Critical, 0, "utxtInitial", "Agent Initials begining with '*' are not allowed !\nPlease enter some other Agent Initials."));
 					}
@@ -1059,6 +1059,10 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 						else
 							throw axe;
 					}
+				}
+				else
+				{
+					throw axe;
 				}
 			}
 			catch(SystemException se)

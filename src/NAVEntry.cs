@@ -955,11 +955,14 @@ namespace Bralerio.Windows.Forms.VMGold.MI
                 // the form fields and not a row loaded by key.
                 SetCurrentDataRow(true);
                 SaveData();
-                // NAV is updated only after SaveData returns. This lets the opener read back the
-                // value that was entered. The form closes even when SaveData only reported
-                // validation errors.
-                NAV = Convert.ToDecimal(unumNAV.Value);
-                this.Close();
+                // The dialog closes only once the record was saved: base.SaveData then shows it,
+                // which sets PrimaryKeyValue. NAV is updated after that, so the opener reads back
+                // the value that was saved.
+                if (PrimaryKeyValue != null)
+                {
+                    NAV = Convert.ToDecimal(unumNAV.Value);
+                    this.Close();
+                }
 
             }
         }

@@ -182,8 +182,17 @@ namespace VMGold.MI.Tests
 		}
 
 		[Fact]
-		public void CalendarKeepsAZeroNAVOpenAndCloseSavesNothing()
+		public void CalendarKeepsAZeroNAVOrAFundNotInTheListOpenAndCloseSavesNothing()
 		{
+			using (Screen screen = new Screen("NAVEntry", "9", "2", "2026-12-01", "12.5"))
+			{
+				Fund(9, "Kestrel Growth");
+				screen.Show();
+				Click(screen, "btnOk");
+				Assert.True(screen.Form.Visible);
+				Assert.Equal("Select a Fund.", screen.Error("ucboFund"));
+				Assert.Equal(0L, Count("true"));
+			}
 			using (Screen screen = new Screen("NAVEntry", "9", "1", "2026-12-01", "0"))
 			{
 				Fund(9, "Kestrel Growth");
