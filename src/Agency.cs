@@ -641,7 +641,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 				Bralerio.AppServices.BridgeFactory.VMGold.LookUpBridgeFactory lookupBridgeFactory = new Bralerio.AppServices.BridgeFactory.VMGold.LookUpBridgeFactory(base.DataLibrary);
 				iLookUpBridge = lookupBridgeFactory.GetLookUpBridge();
                                 
-				DataTable insurerData = iMILookUpBridge.LookUpData((Bralerio.Shared.VMGold.MI.MILookUpType)MILookUpType.InsurerName);
+				DataTable insurerData = iMILookUpBridge.LookUpData(MILookUpType.InsurerName);
 				ucboInsurer.DataSource = insurerData;
 				ucboInsurer.DisplayMember = "LookUpDescription";
 				ucboInsurer.ValueMember = "LookUpID";
@@ -655,7 +655,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 				if(insurerData.Rows != null && insurerData.Rows.Count > 0)
 					ucboInsurer.Value = insurerData.Rows[0]["LookUpID"];
 				
-				branchData = iLookUpBridge.LookUpData((LookUpType)LookUpType.BranchMaster);
+				branchData = iLookUpBridge.LookUpData(LookUpType.BranchMaster);
 				ucboBranch.DataSource = branchData;
 				ucboBranch.DisplayMember = "BranName";
 				ucboBranch.ValueMember = "BranID";
@@ -663,9 +663,9 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 				ucboBranch.DisplayLayout.Bands[0].ColHeadersVisible = false;
 				ucboBranch.DisplayLayout.Bands[0].Columns["BranName"].Width = ucboBranch.Width + 20;
 				
-				countryData = iLookUpBridge.LookUpData((LookUpType)LookUpType.Country);
-				stateData = iLookUpBridge.LookUpData((LookUpType)LookUpType.State);
-				locationData = iLookUpBridge.LookUpData((LookUpType)LookUpType.Location);
+				countryData = iLookUpBridge.LookUpData(LookUpType.Country);
+				stateData = iLookUpBridge.LookUpData(LookUpType.State);
+				locationData = iLookUpBridge.LookUpData(LookUpType.Location);
 
 				countryLSource = new ListSource("LookUpDescription", "LookUpID", countryData);
 				this.uAgenAddrBox.CountrySource = countryLSource;
@@ -766,11 +766,11 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 				else
 				{
 					address.City = Convert.ToString(base.CurrentDataRow["City"]);
-					address.StateID = (int)Convert.ToInt16(DBLibrary.IsNull(base.CurrentDataRow["StatID"], typeof(Int16)));
-					address.CountryID = (int)Convert.ToInt16(DBLibrary.IsNull(base.CurrentDataRow["CounID"], typeof(Int16)));
+					address.StateID = Convert.ToInt16(DBLibrary.IsNull(base.CurrentDataRow["StatID"], typeof(Int16)));
+					address.CountryID = Convert.ToInt16(DBLibrary.IsNull(base.CurrentDataRow["CounID"], typeof(Int16)));
 				}
 				address.StateOther = Convert.ToString(base.CurrentDataRow["StatDesc"]);
-				address.LocationID = (int)Convert.ToInt16(DBLibrary.IsNull(base.CurrentDataRow["SubAreaID"], typeof(Int16)));
+				address.LocationID = Convert.ToInt16(DBLibrary.IsNull(base.CurrentDataRow["SubAreaID"], typeof(Int16)));
 				address.PIN = Convert.ToString(base.CurrentDataRow["PinCode"]);
 				uAgenAddrBox.SetAddress(address);				
 			}
@@ -835,7 +835,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 			{
 				ideMasterBridgeExtended = MIDEMasterBridgeFactory.GetDEMasterBridgeExtended(base.DataLibrary, MIDEMaster.Agency);
 				base.SetPrimaryKeyTable();
-				base.PrimaryKeyTable = ((Bralerio.AppServices.IBridge.VMGold.IDEMasterBridge)(ideMasterBridgeExtended)).GetMasterKeyData(base.SortColumn);                
+				base.PrimaryKeyTable = ideMasterBridgeExtended.GetMasterKeyData(base.SortColumn);                
 			}
 			catch(Bralerio.AppServices.Exception.Exception dmde)
 			{
@@ -854,8 +854,8 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 			try
 			{
 				base.SetCurrentDataRow (isStructureOnly );
-				base.CurrentDataRow = isStructureOnly ? ((Bralerio.AppServices.IBridge.VMGold.IDEMasterBridge)ideMasterBridgeExtended).GetMasterRow()
-                                                      : ((Bralerio.AppServices.IBridge.VMGold.IDEMasterBridge)ideMasterBridgeExtended).GetMasterRow( base.PrimaryKeyValue ); 
+				base.CurrentDataRow = isStructureOnly ? ideMasterBridgeExtended.GetMasterRow()
+					: ideMasterBridgeExtended.GetMasterRow( base.PrimaryKeyValue ); 
 			}
 			catch(Bralerio.AppServices.Exception.Exception dmde)
 			{

@@ -411,7 +411,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception("SYSTEM EXCEPTION occured in "
                     + "Bralerio.Windows.Forms.VMGold.MI.NAVEntry.SetMode()"
-                    + sysException.Message, (System.Exception)sysException);
+                    + sysException.Message, sysException);
             }
         }
 
@@ -445,7 +445,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception(" SYSTEM EXCEPTION Occured in " +
                     "Bralerio.Windows.Forms.VMGold.MI.NAVEntry.RefreshData()" + sysException.Message,
-                    (System.Exception)sysException);
+                    sysException);
             }
         }
 
@@ -467,7 +467,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception
                     (" SYSTEM EXCEPTION Occured in Bralerio.Windows.Forms.VMGold.MI.NAVEntry.ClearData()" + sysException.Message,
-                    (System.Exception)sysException);
+                    sysException);
             }
         }
 
@@ -489,7 +489,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception(" SYSTEM EXCEPTION Occured in " +
                     "Bralerio.Windows.Forms.VMGold.MI.NAVEntry.SetPrimaryKeyTable()" + sysException.Message,
-                    (System.Exception)sysException);
+                    sysException);
             }
         }
 
@@ -511,7 +511,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
                 throw new Bralerio.AppServices.Exception.Exception
                     (" SYSTEM EXCEPTION Occured in " +
                     "Bralerio.Windows.Forms.VMGold.MI.NAVEntry.SetCurrentDataRow()" +
-                    sysException.Message, (System.Exception)sysException);
+                    sysException.Message, sysException);
             }
         }
 
@@ -643,7 +643,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception
                     ("SYSTEM EXCEPTION occured in Bralerio.Windows.Forms.VMGold.MI.NAVEntry.DeleteData()"
-                    + sysException.Message, (System.Exception)sysException);
+                    + sysException.Message, sysException);
             }
         }
 
@@ -694,7 +694,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception(" SYSTEM EXCEPTION Occured in "
                     + "Bralerio.Windows.Forms.VMGold.MI.BonusMaster.PopulateCurrentData()" + sysException.Message,
-                    (System.Exception)sysException);
+                    sysException);
             }
         }
 
@@ -717,7 +717,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception("SYSTEM EXCEPTION occured in "
                     + "Bralerio.Windows.Forms.VMGold.MI.NAVEntry.ResetErrors()"
-                    + sysException.Message, (System.Exception)sysException);
+                    + sysException.Message, sysException);
             }
         }
 
@@ -745,7 +745,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
             {
                 throw new Bralerio.AppServices.Exception.Exception
                     (" SYSTEM EXCEPTION Occured in Bralerio.Windows.Forms.VMGold.MI.BonusMaster.ucboInsurer_ValueChangedEx()" +
-                    sysException.Message, (System.Exception)sysException);
+                    sysException.Message, sysException);
             }
         }
 
