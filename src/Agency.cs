@@ -692,7 +692,6 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 		{
 			try
 			{
-				Mode previousMode = base.Mode;
 				base.SetMode(newMode);								
 				ResetErrors();
 				switch(newMode)
@@ -1077,8 +1076,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 		{
 			try
 			{
-				Address address = new Address();
-				address = uAgenAddrBox.GetAddress();
+				Address address = uAgenAddrBox.GetAddress();
 				if(ucboInsurer.Value == null || ucboInsurer.Value == System.DBNull.Value)
 				{
 					base.CurrentDataRow["InsuID"] = System.DBNull.Value;
@@ -1106,17 +1104,17 @@ namespace Bralerio.Windows.Forms.VMGold.MI
 				base.CurrentDataRow["IsDefault"] = uchkIsDefault.Checked;
 				base.CurrentDataRow["LogiName"] = utxtLoginName.Text;
 				base.CurrentDataRow["Pwd"] = utxtPassword.Text;								
-				base.CurrentDataRow["Addr1"] = address.Line1.ToString().Trim();
-				base.CurrentDataRow["Addr2"] = address.Line2.ToString().Trim();
-				base.CurrentDataRow["Addr3"] = address.Line3.ToString().Trim();
-				base.CurrentDataRow["Addr4"] = address.Line4.ToString().Trim();
-				base.CurrentDataRow["City"] = address.City.ToString().Trim();
-				base.CurrentDataRow["City"] = address.City.ToString().Trim();
-				base.CurrentDataRow["StatID"] = Convert.ToInt16(address.StateID.ToString());
-				base.CurrentDataRow["StatDesc"] = address.StateOther.ToString().Trim();
-				base.CurrentDataRow["CounID"] = Convert.ToInt16(address.CountryID.ToString());
-				base.CurrentDataRow["PinCode"] = address.PIN.ToString().Trim();
-				base.CurrentDataRow["SubAreaID"] = Convert.ToInt32(address.LocationID.ToString());
+				base.CurrentDataRow["Addr1"] = address.Line1.Trim();
+				base.CurrentDataRow["Addr2"] = address.Line2.Trim();
+				base.CurrentDataRow["Addr3"] = address.Line3.Trim();
+				base.CurrentDataRow["Addr4"] = address.Line4.Trim();
+				base.CurrentDataRow["City"] = address.City.Trim();
+				base.CurrentDataRow["City"] = address.City.Trim();
+				base.CurrentDataRow["StatID"] = Convert.ToInt16(address.StateID);
+				base.CurrentDataRow["StatDesc"] = address.StateOther.Trim();
+				base.CurrentDataRow["CounID"] = Convert.ToInt16(address.CountryID);
+				base.CurrentDataRow["PinCode"] = address.PIN.Trim();
+				base.CurrentDataRow["SubAreaID"] = address.LocationID;
 				base.CurrentDataRow["ModiBy"] = base.ApplicationUser.UserID;													
 			}
 			catch(Bralerio.AppServices.Exception.Exception axe)

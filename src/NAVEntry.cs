@@ -337,8 +337,7 @@ namespace Bralerio.Windows.Forms.VMGold.MI
                 Bralerio.AppServices.BridgeFactory.VMGold.MI.LookUpBridgeFactory lookUpBridgeFactory = new Bralerio.AppServices.BridgeFactory.VMGold.MI.LookUpBridgeFactory();
                 iMILookUpBridge = lookUpBridgeFactory.GetLookUpBridge(DataLibrary);
 
-                DataTable dataTableLookUp = null;
-                dataTableLookUp = iMILookUpBridge.LookUpData(MILookUpType.Insurer);
+                DataTable dataTableLookUp = iMILookUpBridge.LookUpData(MILookUpType.Insurer);
 
                 // The lookup table must contain the LookUpID, LookUpDescription, Select,
                 // InsuShorName and WebSite columns, because the column settings below index them
@@ -376,7 +375,6 @@ namespace Bralerio.Windows.Forms.VMGold.MI
         {
             try
             {
-                Mode currentMode = base.Mode;
                 // The base mode is applied first. Errors are cleared afterwards so that marks from
                 // the previous mode do not carry over.
                 base.SetMode(newMode);

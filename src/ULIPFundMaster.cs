@@ -169,8 +169,6 @@ namespace Bralerio.Windows.Forms.VMGold.MI
         {
             try
             {
-                Mode currentMode = base.Mode;
-                
                 // base.SetMode must run before ShowVMProFundID, because ShowVMProFundID reads
                 // base.Mode. In the other order the field's visibility would follow the previous
                 // mode.
