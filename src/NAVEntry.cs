@@ -27,9 +27,9 @@ namespace Bralerio.Windows.Forms.VMGold.MI
         private int insuID = 0;
         private int fundID = 0;
         private string date = "";
-        private bool isNAVCalender = false;
+        private bool isNavCalendar = false;
         private decimal editedNAV = 0;
-        private decimal sNAV = 0;
+        private decimal nav = 0;
         IDEMasterBridgeExtended ideMasterBridgeExtended;
         Bralerio.AppServices.IBridge.VMGold.MI.ILookUpBridge iMILookUpBridge;
         private System.ComponentModel.IContainer components;
@@ -907,11 +907,11 @@ namespace Bralerio.Windows.Forms.VMGold.MI
         {
             get
             {
-                return sNAV;
+                return nav;
             }
             set
             {
-                sNAV = value;
+                nav = value;
             }
         }
 
@@ -922,11 +922,11 @@ namespace Bralerio.Windows.Forms.VMGold.MI
         {
             get
             {
-                return isNAVCalender;
+                return isNavCalendar;
             }
             set
             {
-                isNAVCalender = value;
+                isNavCalendar = value;
             }
         }
         #endregion
